@@ -1,0 +1,36 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace IxvoLio.WorkflowService.Migrations
+{
+    /// <inheritdoc />
+    public partial class Initial : Migration
+    {
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            // Keep this drop order if foreign keys link these tables: a table that references
+            // another has to be dropped before the table it references.
+            migrationBuilder.DropTable(
+                name: "WorkflowExecutionPointerItems");
+
+            migrationBuilder.DropTable(
+                name: "WorkflowLines");
+
+            migrationBuilder.DropTable(
+                name: "WorkflowSteps");
+
+            migrationBuilder.DropTable(
+                name: "WorkflowExecutionPointers");
+
+            // Definitions and instances come last so that tables which may point at them are
+            // already gone.
+            migrationBuilder.DropTable(
+                name: "WorkflowDefinitions");
+
+            migrationBuilder.DropTable(
+                name: "WorkflowInstances");
+        }
+    }
+}
