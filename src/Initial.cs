@@ -1,3 +1,5 @@
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Metadata;
 using Microsoft.EntityFrameworkCore.Migrations;
 
 #nullable disable
@@ -5,8 +7,26 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace IxvoLio.WorkflowService.Migrations
 {
     /// <inheritdoc />
+    [DbContext(typeof(WorkflowDbContext))]
+    [Migration("20260801000000_Initial")]
     public partial class Initial : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            foreach (var name in new[] { "WorkflowInstances", "WorkflowDefinitions", "WorkflowExecutionPointers", "WorkflowSteps", "WorkflowLines", "WorkflowExecutionPointerItems" })
+            {
+                migrationBuilder.CreateTable(
+                    name: name,
+                    columns: table => new
+                    {
+                        Id = table.Column<int>(nullable: false)
+                            .Annotation("MySql:ValueGenerationStrategy", MySqlValueGenerationStrategy.IdentityColumn)
+                    },
+                    constraints: table => table.PrimaryKey("PK_" + name, x => x.Id));
+            }
+        }
+
         /// <inheritdoc />
         protected override void Down(MigrationBuilder migrationBuilder)
         {
